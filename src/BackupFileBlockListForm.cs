@@ -65,7 +65,7 @@ namespace MamClient2.BackupPart
             panelControl1.BeginInit();
             panelControl1.SuspendLayout();
             gridControl1.BeginInit();
-            mamBackupMatFileBlockBindingSource.BeginInit();
+            ((ISupportInitialize) mamBackupMatFileBlockBindingSource).BeginInit();
             gridView1.BeginInit();
             SuspendLayout();
             // 
@@ -169,7 +169,7 @@ namespace MamClient2.BackupPart
             panelControl1.EndInit();
             panelControl1.ResumeLayout(false);
             gridControl1.EndInit();
-            mamBackupMatFileBlockBindingSource.EndInit();
+            ((ISupportInitialize) mamBackupMatFileBlockBindingSource).EndInit();
             gridView1.EndInit();
             ResumeLayout(false);
         }

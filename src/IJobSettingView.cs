@@ -1,0 +1,6 @@
+namespace MamClient2.BackupPart
+{
+    public interface IJobSettingView
+    {
+    }
+}

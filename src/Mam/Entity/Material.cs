@@ -1,0 +1,9 @@
+namespace Mam.Entity
+{
+    public class Material
+    {
+        public int Id { get; set; }
+
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Mam.Entity;
+
+namespace Mam.Server
+{
+    public interface IFolderManager
+    {
+        IList<MamFolder> Folders { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace MamClient2.Infrastructure.Interface
+{
+    public interface ITagHolder
+    {
+        string StringTag { get; }
+    }
+}
