@@ -51,7 +51,7 @@ namespace MamClient2.BackupPart
         /// Shows the job dialog on the job and the materials of its MatIdList; returns the job after
         /// OK, null after Cancel.
         /// </summary>
-        public static MamBackupJob EditJob(MamServer server, MamBackupJob job)
+        private static MamBackupJob EditJob(MamServer server, MamBackupJob job)
         {
             var workItem = new WorkItem();
             workItem.Services.Add(typeof(IClientEntrance), new ClientEntrance(server));

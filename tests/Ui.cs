@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using Mam.Entity;
 using Mam.Server;
 using MamClient2.BackupPart;
@@ -15,7 +17,9 @@ namespace MamClient2.BackupPart.Tests
     /// </summary>
     internal static class Ui
     {
-        public static readonly MamServer Server = new MamServer("../../../../stubs/Server/ServerData.xml");
+        private const string ServerData = "../../../../stubs/Server/ServerData.xml";
+
+        public static readonly MamServer Server = new MamServer(ServerData);
 
         public static T Find<T>(Control root, string name) where T : Control
         {
@@ -23,11 +27,19 @@ namespace MamClient2.BackupPart.Tests
         }
 
         /// <summary>
-        /// Opens the job dialog through the start, lets the user act on it, and fails when the
-        /// dialog is still open a few seconds later.
+        /// Opens the job dialog through the start on a job file, lets the user act on it, and fails
+        /// when the dialog is still open a few seconds later. Returns the job the start wrote to the
+        /// file, null when the file was left as it was.
         /// </summary>
         public static MamBackupJob EditJob(MamBackupJob job, Action<Form> act)
         {
+            var serializer = new XmlSerializer(typeof(MamBackupJob));
+            var jobFile = Path.GetTempFileName();
+            using (var writer = File.Create(jobFile))
+            {
+                serializer.Serialize(writer, job);
+            }
+            var before = File.ReadAllText(jobFile);
             Exception failure = null;
             var ticks = 0;
             using (var timer = new Timer { Interval = 100 })
@@ -48,10 +60,14 @@ namespace MamClient2.BackupPart.Tests
                     }
                 };
                 timer.Start();
-                job = Program.EditJob(Server, job);
+                Program.Main(new[] { ServerData, "job", jobFile });
             }
             if (failure != null) throw new Exception("in the dialog", failure);
-            return job;
+            if (File.ReadAllText(jobFile) == before) return null;
+            using (var reader = File.OpenRead(jobFile))
+            {
+                return (MamBackupJob) serializer.Deserialize(reader);
+            }
         }
     }
 }

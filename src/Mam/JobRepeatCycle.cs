@@ -1,10 +1,11 @@
 namespace Mam
 {
     /// <summary>
-    /// Values are the radio indexes of the job panel's cycle group plus one; 0 means no repeat.
+    /// Values are the radio indexes of the job panel's cycle group plus one.
     /// </summary>
     public enum JobRepeatCycle
     {
+        None = 0,
         Day = 1,
         Week = 2,
         Month = 3
