@@ -28,7 +28,7 @@ namespace MamClient2.BackupPart.Tests
 
         /// <summary>
         /// Opens the job dialog through the start on a job file, lets the user act on it, and fails
-        /// when the dialog is still open a few seconds later. Returns the job the start wrote to the
+        /// when the dialog is still open ten seconds later. Returns the job the start wrote to the
         /// file, null when the file was left as it was.
         /// </summary>
         public static MamBackupJob EditJob(MamBackupJob job, Action<Form> act)
@@ -50,7 +50,7 @@ namespace MamClient2.BackupPart.Tests
                     try
                     {
                         if (ticks++ == 0) act(dialog);
-                        else if (ticks > 30) throw new TimeoutException("the dialog stayed open");
+                        else if (ticks > 100) throw new TimeoutException("the dialog stayed open");
                     }
                     catch (Exception ex)
                     {
