@@ -46,15 +46,7 @@ namespace MamClient2.BackupPart
         {
             if (GottenMaterials != null)
             {
-                try
-                {
-                    GottenMaterials(this, new MamEventArgs<ICollection<Material>>(mats));
-                }
-                catch (Exception e)
-                {
-                    e.GetHashCode();
-                    throw;
-                }
+                GottenMaterials(this, new MamEventArgs<ICollection<Material>>(mats));
             }
         }
         #endregion
