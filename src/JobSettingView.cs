@@ -68,14 +68,15 @@ namespace MamClient2.BackupPart
         {
             // smartPartInfoType must have a public parameterless constructor.
             var smartInfo = (ISmartPartInfo) Activator.CreateInstance(smartPartInfoType);
-            if (smartInfo is WindowSmartPartInfo)
+            var windowInfo = smartInfo as WindowSmartPartInfo;
+            if (windowInfo != null)
             {
-                ((WindowSmartPartInfo) smartInfo).Modal = true;
-                ((WindowSmartPartInfo) smartInfo).MinimizeBox = false;
-                ((WindowSmartPartInfo) smartInfo).MaximizeBox = false;
-                ((WindowSmartPartInfo) smartInfo).ControlBox = false;
-                ((WindowSmartPartInfo) smartInfo).Width = _presenter.IsMatListMode ? 900 : 640;
-                ((WindowSmartPartInfo) smartInfo).Height = _presenter.IsMatListMode ? 400 : 450;
+                windowInfo.Modal = true;
+                windowInfo.MinimizeBox = false;
+                windowInfo.MaximizeBox = false;
+                windowInfo.ControlBox = false;
+                windowInfo.Width = _presenter.IsMatListMode ? 900 : 640;
+                windowInfo.Height = _presenter.IsMatListMode ? 400 : 450;
             }
             smartInfo.Title = Resources.CreateBackupOrRestoreJob;
             return smartInfo;
