@@ -14,8 +14,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Mam;
 using Mam.Entity;
 
-
-using MamClient2.BackupPart;
 using MamClient2.BackupPart.Constants;
 using MamClient2.Infrastructure.Interface;
 
@@ -50,17 +48,16 @@ namespace MamClient2.BackupPart
         
         private void UpdateControlStates()
         {
-            // The cycle group applies only to the third plan (repeat); within it, the weekday list
-            // serves the weekly cycle (index 1) and the day spinner serves the monthly cycle
-            // (index 2).
-            this.groupControlJobCycle.Enabled = radioGroupJobPlan.SelectedIndex == 2;
+            // The cycle group applies only to the repeat plan; within it, the weekday list serves
+            // the weekly cycle (index 1) and the day spinner serves the monthly cycle (index 2).
+            this.groupControlJobCycle.Enabled = radioGroupJobPlan.SelectedIndex == (int)JobRunPlan.Repeat;
             this.comboBoxEditWeekly.Enabled = radioGroupJobCycle.SelectedIndex == 1;
             this.spinEditDayOfMonth.Enabled = radioGroupJobCycle.SelectedIndex == 2;
 
-            // Run now (index 0) needs no time. The date is editable only for a one-off run (index
-            // 1), so a repeating job keeps its date and lets the user set just the time of day.
-            this.groupControlFirstRunTime.Enabled = radioGroupJobPlan.SelectedIndex != 0;
-            this.dateEditFirstRun.Enabled = radioGroupJobPlan.SelectedIndex == 1;
+            // Run now needs no time. The date is editable only for a one-off run, so a repeating
+            // job keeps its date and lets the user set just the time of day.
+            this.groupControlFirstRunTime.Enabled = radioGroupJobPlan.SelectedIndex != (int)JobRunPlan.AtOnce;
+            this.dateEditFirstRun.Enabled = radioGroupJobPlan.SelectedIndex == (int)JobRunPlan.Once;
         }
 
         private void radioGroupJobPlan_SelectedIndexChanged(object sender, EventArgs e)
@@ -114,7 +111,7 @@ namespace MamClient2.BackupPart
             // Move is stored as a Backup job with DeleteSource set, so the middle radio item has
             // no job type of its own.
             job.DeleteSource = radioGroupJobType.SelectedIndex == 1;
-            job.RunPlan=(Mam.JobRunPlan)radioGroupJobPlan.SelectedIndex;
+            job.RunPlan=(JobRunPlan)radioGroupJobPlan.SelectedIndex;
             job.Cycle=PickJobCycle(job.RunPlan);
             job.RunDay = PickJobRunDay(job.RunPlan, job.Cycle);
             // The date comes from the date picker and the time of day from the time picker, so any
@@ -145,8 +142,8 @@ namespace MamClient2.BackupPart
             {
                 return (JobRepeatCycle)(radioGroupJobCycle.SelectedIndex + 1);
             }
-            // A zero cycle means no repeat; Display reads it only when the plan is not AtOnce.
-            return 0;
+            // None means no repeat; Display reads the cycle only when the plan is not AtOnce.
+            return JobRepeatCycle.None;
         }
 
         private BackupJobType PickJobType()
